@@ -33,7 +33,7 @@ namespace SilverlightApplication2.Web.Tests
                     catch (HttpRequestException) when (tries < 60) { }
                     await Task.Delay(500);
                 }
-                Assert.Equal(200, (int)response.StatusCode);
+                Assert.Equal(HttpStatusCode.OK, response.StatusCode);
                 JArray records = JArray.Parse(await response.Content.ReadAsStringAsync());
                 Assert.Equal(9, records.Count);
                 Assert.Equal("张三", (string)records[0]["Name"]);
